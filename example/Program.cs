@@ -52,7 +52,7 @@ public static class Program
         GameObject land = GameObject.Find(country == "zion" ? "GibberishLand" : "BlaBlaLand");
         MonoBehaviour landScript = land.GetComponent<MonoBehaviour>();
 
-        Message(sender, "Make" + char.ToUpper(resource[0]) + resource.Substring(1));
+        Message(sender, "Make" + Capitalized(resource));
         // The new icon is the canvas's last child.
         Transform canvas = GameObject.FindGameObjectWithTag("Canvas").transform;
         Collider2D icon = canvas.GetChild(canvas.childCount - 1).gameObject.GetComponent<Collider2D>();
@@ -72,6 +72,12 @@ public static class Program
     static void Message(MonoBehaviour script, string method, params object[] args)
     {
         script.GetType().GetMethod(method).Invoke(script, args);
+    }
+
+    // The word as the scripts' names spell it: money as Money.
+    static string Capitalized(string word)
+    {
+        return char.ToUpper(word[0]) + word.Substring(1);
     }
 
     // The text that the named object shows.
@@ -105,12 +111,12 @@ public static class Program
         string line = country.PadRight(8);
         foreach (string resource in Resources)
         {
-            line += " " + resource + " " + Shown(char.ToUpper(resource[0]) + resource.Substring(1) + "ValueText" + code);
+            line += " " + resource + " " + Shown(Capitalized(resource) + "ValueText" + code);
         }
         line += " |";
         foreach (string score in Scores)
         {
-            line += " " + score + " " + Shown(code + char.ToUpper(score[0]) + score.Substring(1) + "Value");
+            line += " " + score + " " + Shown(code + Capitalized(score) + "Value");
         }
         Console.WriteLine(line + " | balance " + Shown(balance));
     }
