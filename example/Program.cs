@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Plays the engine's part: loads "TheGame", passes on the player's moves read one a line from standard
-/// input, lets 0.2 s of game time pass after each and prints the board.
+/// input, lets 1 s of game time pass after each and prints the board.
 /// </summary>
 public static class Program
 {
@@ -37,7 +37,7 @@ public static class Program
                 Console.WriteLine("       (resource: money, brain, food or fuel)");
                 continue;
             }
-            Time.Pass(0.2f);
+            Time.Pass(1);
             PrintBoard(words[0] == "restart");
         }
     }

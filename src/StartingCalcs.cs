@@ -322,17 +322,17 @@ public class StartingCalcs : MonoBehaviour
         PercZion.text = Mathf.RoundToInt(final2).ToString();
       
         // Checking if the country is balance or not. Also Levers to win the game.
-        if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) == 50)
+        if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) == 100)
         {
             string yourReturn = "You make an absolute balance in the world.";
             FinishingTexts(yourReturn);
         }
-        else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) > 50)
+        else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) > 100)
         {
             string yourReturn = "You bring balance to the world. Although it is not an absolute balance.";
             FinishingTexts(yourReturn);
         }
-        else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) < 50)
+        else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) < 100)
         {
             string yourReturn = "You bring balance to the world. Although it is not an absolute balance.";
             FinishingTexts(yourReturn);
@@ -344,13 +344,12 @@ public class StartingCalcs : MonoBehaviour
     }
 
     /// <summary>
-    /// Both coroutines set the text and then wait a second with nothing after the wait, so the
-    /// later call simply overwrites the earlier text.
+    /// The transmission text shows at once, and the transfer's outcome replaces it a second later.
     /// </summary>
     private IEnumerator FinishingTempText(string myText)
     {
-        ResultText.text = myText;  
         yield return new WaitForSeconds(1);
+        ResultText.text = myText;
     }
 
     IEnumerator TransmissionText(string ResText)

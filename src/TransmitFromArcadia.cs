@@ -55,9 +55,10 @@ public class TransmitFromArcadia : MonoBehaviour
     IEnumerator Destroyclone()
     {
         // The short delay lets the transfer finish before the clone disappears and the drop flag
-        // is cleared.
+        // is cleared. The dropped clone is kept, as another may be made during the delay.
+        GameObject dropped = clone;
         yield return new WaitForSeconds((float)0.1);
-        Destroy(clone);
+        Destroy(dropped);
         GameObject.Find("BlaBlaLand").GetComponent<ZionCalculations>().DragEnt = 0;
     }
 

@@ -52,9 +52,11 @@ private GameObject clone;
 
 
 IEnumerator Destroyclone() {
-    // The 0.1 second delay runs before DragEnt is reset to 0 and the icon destroyed.
+    // The 0.1 second delay runs before DragEnt is reset to 0 and the dropped icon destroyed; the
+    // icon is kept, as another may be made during the delay.
+    GameObject dropped = clone;
     yield return new WaitForSeconds(0.1f);
-    Destroy (clone);
+    Destroy (dropped);
     // Resets the flag so the next drag starts outside the region.
     GameObject.Find("GibberishLand").GetComponent<ArcadiaCalculations>().DragEnt = 0;
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -106,10 +107,11 @@ public class GameTests
         AssertScores("BBL");
         AssertScores("GL");
         AssertBalanceFigures();
-        Assert.StartsWith(message, Program.Shown("ResultText"));
         Assert.NotNull(GameObject.Find(icon));
         Time.Pass(0.1f);
         Assert.Null(GameObject.Find(icon));
+        Time.Pass(1);
+        Assert.StartsWith(message, Program.Shown("ResultText"));
     }
 
     // On a new deal, sends money from the country until its money runs out; a deal that ends with equal balance
@@ -200,6 +202,16 @@ public class GameTests
 
         Assert.Equal(Program.Shown("PercZion"), Program.Shown("PercArcadia"));
         Assert.StartsWith("You ", Program.Shown("ResultText2"));
+
+        // All scores at 50 give both countries 100, the absolute balance the intro text names.
+        foreach (string score in Scores)
+        {
+            typeof(StartingCalcs).GetField("GL" + score + "Value").SetValue(calcs, 50f);
+            typeof(StartingCalcs).GetField("BBL" + score + "Value", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(calcs, 50f);
+        }
+        calcs.PercantageCalculations();
+        Assert.Equal("100", Program.Shown("PercZion"));
+        Assert.Equal("You make an absolute balance in the world.", Program.Shown("ResultText2"));
     }
 
     [Fact]
