@@ -55,7 +55,7 @@ public class TransmitFromArcadia : MonoBehaviour
     IEnumerator Destroyclone()
     {
         // The short delay lets the transfer finish before the clone disappears and the drop flag
-        // is cleared. The dropped clone is kept, as another may be made during the delay.
+        // is cleared. The dropped clone is held here, as another may be made during the delay.
         GameObject dropped = clone;
         yield return new WaitForSeconds((float)0.1);
         Destroy(dropped);

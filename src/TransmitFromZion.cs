@@ -53,7 +53,7 @@ private GameObject clone;
 
 IEnumerator Destroyclone() {
     // The 0.1 second delay runs before DragEnt is reset to 0 and the dropped icon destroyed; the
-    // icon is kept, as another may be made during the delay.
+    // icon is held here, as another may be made during the delay.
     GameObject dropped = clone;
     yield return new WaitForSeconds(0.1f);
     Destroy (dropped);
