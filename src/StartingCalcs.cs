@@ -228,88 +228,88 @@ public class StartingCalcs : MonoBehaviour
         // highest/lowest stays under 2; otherwise it stays at 1.
         if ((TempArcadia[3] / TempArcadia[0]) < 2 && (TempArcadia[3] > 50) && (TempArcadia[3] <= 60))
         {
-            PercTemp1 = (float)1.5;
+            PercTemp1 = 1.5f;
         }
         else if ((TempArcadia[3] / TempArcadia[0]) < 2 && (TempArcadia[3] > 60) && (TempArcadia[3] <= 70))
         {
-            PercTemp1 = (float)2;
+            PercTemp1 = 2;
         }
         else if ((TempArcadia[3] / TempArcadia[0]) < 2 && (TempArcadia[3] > 70) && (TempArcadia[3] <= 80))
         {
-            PercTemp1 = (float)2.5;
+            PercTemp1 = 2.5f;
         }
         else if ((TempArcadia[3] / TempArcadia[0]) < 2 && (TempArcadia[3] > 80) && (TempArcadia[3] <= 90))
         {
-            PercTemp1 = (float)3;
+            PercTemp1 = 3;
         }
         else if ((TempArcadia[3] / TempArcadia[0]) < 2 && (TempArcadia[3] > 90) && (TempArcadia[3] <= 100))
         {
-            PercTemp1 = (float)3.5;
+            PercTemp1 = 3.5f;
         }
 
         // For Arcadia
         if ((TempArcadia[2] / TempArcadia[1]) < 2 && (TempArcadia[3] > 50) && (TempArcadia[3] <= 60))
         {
-            PercTemp2 = (float)1.5;
+            PercTemp2 = 1.5f;
         }
         else if ((TempArcadia[2] / TempArcadia[1]) < 2 && (TempArcadia[3] > 60) && (TempArcadia[3] <= 70))
         {
-            PercTemp2 = (float)2;
+            PercTemp2 = 2;
         }
         else if ((TempArcadia[2] / TempArcadia[1]) < 2 && (TempArcadia[3] > 70) && (TempArcadia[3] <= 80))
         {
-            PercTemp2 = (float)2.5;
+            PercTemp2 = 2.5f;
         }
         else if ((TempArcadia[2] / TempArcadia[1]) < 2 && (TempArcadia[3] > 80) && (TempArcadia[3] <= 90))
         {
-            PercTemp2 = (float)3;
+            PercTemp2 = 3;
         }
         else if ((TempArcadia[2] / TempArcadia[1]) < 2 && (TempArcadia[3] > 90) && (TempArcadia[3] <= 100))
         {
-            PercTemp2 = (float)3.5;
+            PercTemp2 = 3.5f;
         }
 
         // For Zion
         if ((TempZion[3] / TempZion[0]) < 2 && TempZion[3] > 50 && TempZion[3] <= 60)
         {
-            PercTemp3 = (float)1.5;
+            PercTemp3 = 1.5f;
         }
         else if ((TempZion[3] / TempZion[0]) < 2 && TempZion[3] > 60 && TempZion[3] <= 70)
         {
-            PercTemp3 = (float)2;
+            PercTemp3 = 2;
         }
         else if ((TempZion[3] / TempZion[0]) < 2 && TempZion[3] > 70 && TempZion[3] <= 80)
         {
-            PercTemp3 = (float)2.5;
+            PercTemp3 = 2.5f;
         }
         else if ((TempZion[3] / TempZion[0]) < 2 && TempZion[3] > 80 && TempZion[3] <= 90)
         {
-            PercTemp3 = (float)3;
+            PercTemp3 = 3;
         }
         else if ((TempZion[3] / TempZion[0]) < 2 && TempZion[3] > 90 && TempZion[3] <= 100)
         {
-            PercTemp3 = (float)3.5;
+            PercTemp3 = 3.5f;
         }
 
         if ((TempZion[2] / TempZion[1]) < 2 && TempZion[3] > 50 && TempZion[3] <= 60)
         {
-            PercTemp4 = (float)1.5;
+            PercTemp4 = 1.5f;
         }
         else if ((TempZion[2] / TempZion[1]) < 2 && TempZion[3] > 60 && TempZion[3] <= 70)
         {
-            PercTemp4 = (float)2;
+            PercTemp4 = 2;
         }
         else if ((TempZion[2] / TempZion[1]) < 2 && TempZion[3] > 70 && TempZion[3] <= 80)
         {
-            PercTemp4 = (float)2.5;
+            PercTemp4 = 2.5f;
         }
         else if ((TempZion[2] / TempZion[1]) < 2 && TempZion[3] > 80 && TempZion[3] <= 90)
         {
-            PercTemp4 = (float)3;
+            PercTemp4 = 3;
         }
         else if ((TempZion[2] / TempZion[1]) < 2 && TempZion[3] > 90 && TempZion[3] <= 100)
         {
-            PercTemp4 = (float)3.5;
+            PercTemp4 = 3.5f;
         }
 
         // Example: sorted scores 50, 50, 60, 60 sum to 220; ratios 1.2 and 1.2 with multipliers

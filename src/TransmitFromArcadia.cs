@@ -57,7 +57,7 @@ public class TransmitFromArcadia : MonoBehaviour
         // The short delay lets the transfer finish before the clone disappears and the drop flag
         // is cleared. The dropped clone is held here, as another may be made during the delay.
         GameObject dropped = clone;
-        yield return new WaitForSeconds((float)0.1);
+        yield return new WaitForSeconds(0.1f);
         Destroy(dropped);
         GameObject.Find("BlaBlaLand").GetComponent<ZionCalculations>().DragEnt = 0;
     }
