@@ -324,18 +324,15 @@ public class StartingCalcs : MonoBehaviour
         // Checking if the country is balance or not. Also Levers to win the game.
         if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) == 100)
         {
-            string yourReturn = "You make an absolute balance in the world.";
-            FinishingTexts(yourReturn);
+            FinishingTexts("You make an absolute balance in the world.");
         }
         else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) > 100)
         {
-            string yourReturn = "You bring balance to the world. Although it is not an absolute balance.";
-            FinishingTexts(yourReturn);
+            FinishingTexts("You bring balance to the world. Although it is not an absolute balance.");
         }
         else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) < 100)
         {
-            string yourReturn = "You bring balance to the world. Although it is not an absolute balance.";
-            FinishingTexts(yourReturn);
+            FinishingTexts("You bring balance to the world. Although it is not an absolute balance.");
         }
     }
     public void FinishingTexts(string Result)
@@ -362,8 +359,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Money
     public void TransmitMoneyFromBBL()
     {
-        string ZiontoArcadiaTransmission = "Money Transmission from Zion to Arcadia";
-        StartCoroutine(TransmissionText(ZiontoArcadiaTransmission));
+        StartCoroutine(TransmissionText("Money Transmission from Zion to Arcadia"));
 
         // The gain depends on the receiver's matching score: under 45 gives 5, 45 to 55 gives 10,
         // above 55 up to 100 gives 15. A score of 0 or 100 or more matches no band, so nothing is
@@ -399,8 +395,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Brain
     public void TransmitBrainFromBBL()
     {
-        string ZiontoArcadiaTransmission = "Brain Power Transmission from Zion to Arcadia";
-        StartCoroutine(TransmissionText(ZiontoArcadiaTransmission));
+        StartCoroutine(TransmissionText("Brain Power Transmission from Zion to Arcadia"));
 
         if (GLHealthValue > 0 && GLHealthValue < 45)
         {
@@ -430,8 +425,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Food
     public void TransmitFoodFromBBL()
     {
-        string ZiontoArcadiaTransmission = "Food Transmission from Zion to Arcadia";
-        StartCoroutine(TransmissionText(ZiontoArcadiaTransmission));
+        StartCoroutine(TransmissionText("Food Transmission from Zion to Arcadia"));
 
         // Food gain is keyed on industry, not health, matching the pattern the other transfers
         // follow by their own pairing.
@@ -463,8 +457,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Fuel
     public void TransmitFuelFromBBL()
     {
-        string ZiontoArcadiaTransmission = "Fuel Transmission from Zion to Arcadia";
-        StartCoroutine(TransmissionText(ZiontoArcadiaTransmission));
+        StartCoroutine(TransmissionText("Fuel Transmission from Zion to Arcadia"));
 
         if (GLDevValue > 0 && GLDevValue < 45)
         {
@@ -495,8 +488,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Money
     public void TransmitMoneyFromGL()
     {
-        string ArcadiatoZionTransmission = "Money Transmission from Arcadia to Zion";
-        StartCoroutine(TransmissionText(ArcadiatoZionTransmission));
+        StartCoroutine(TransmissionText("Money Transmission from Arcadia to Zion"));
 
         if (BBLWealthValue > 0 && BBLWealthValue < 45)
         {
@@ -526,8 +518,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Brain
     public void TransmitBrainFromGL()
     {
-        string ArcadiatoZionTransmission = "Brain Power Transmission from Arcadia to Zion";
-        StartCoroutine(TransmissionText(ArcadiatoZionTransmission));
+        StartCoroutine(TransmissionText("Brain Power Transmission from Arcadia to Zion"));
 
         if (BBLHealthValue > 0 && BBLHealthValue < 45)
         {
@@ -557,8 +548,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Food
     public void TransmitFoodFromGL()
     {
-        string ArcadiatoZionTransmission = "Food Transmission from Arcadia to Zion";
-        StartCoroutine(TransmissionText(ArcadiatoZionTransmission));
+        StartCoroutine(TransmissionText("Food Transmission from Arcadia to Zion"));
 
         if (BBLIndustryValue > 0 && BBLIndustryValue < 45)
         {
@@ -588,8 +578,7 @@ public class StartingCalcs : MonoBehaviour
     // Sending Fuel
     public void TransmitFuelFromGL()
     {
-        string ArcadiatoZionTransmission = "Fuel Transmission from Arcadia to Zion";
-        StartCoroutine(TransmissionText(ArcadiatoZionTransmission));
+        StartCoroutine(TransmissionText("Fuel Transmission from Arcadia to Zion"));
 
         if (BBLDevValue > 0 && BBLDevValue < 45)
         {
