@@ -221,8 +221,8 @@ public class StartingCalcs : MonoBehaviour
         System.Array.Sort(TempArcadia);
 
         // The sum of all four scores is the numerator of the balance figure.
-        float x1 = TempArcadia[0] + TempArcadia[1] + TempArcadia[2] + TempArcadia[3];
-        float y1 = TempZion[0] + TempZion[1] + TempZion[2] + TempZion[3];
+        float arcadiaSum = TempArcadia[0] + TempArcadia[1] + TempArcadia[2] + TempArcadia[3];
+        float zionSum = TempZion[0] + TempZion[1] + TempZion[2] + TempZion[3];
 
         // The multiplier rises by 0.5 per band of 10 in the highest score, but only while
         // highest/lowest stays under 2; otherwise it stays at 1.
@@ -315,22 +315,22 @@ public class StartingCalcs : MonoBehaviour
         // Example: sorted scores 50, 50, 60, 60 sum to 220; ratios 1.2 and 1.2 with multipliers
         // 1.5 each give 3.6, so 220 / 3.6 rounds to 61. A lowest or second score of zero makes the
         // ratio infinite.
-        var final1 = x1 / ((TempArcadia[3] / TempArcadia[0]) * PercTemp1 + (TempArcadia[2] / TempArcadia[1]) * PercTemp2);
-        var final2 = y1 / ((TempZion[3] / TempZion[0]) * PercTemp3 + (TempZion[2] / TempZion[1]) * PercTemp4);
+        var arcadiaBalance = arcadiaSum / ((TempArcadia[3] / TempArcadia[0]) * PercTemp1 + (TempArcadia[2] / TempArcadia[1]) * PercTemp2);
+        var zionBalance = zionSum / ((TempZion[3] / TempZion[0]) * PercTemp3 + (TempZion[2] / TempZion[1]) * PercTemp4);
 
-        PercArcadia.text = Mathf.RoundToInt(final1).ToString();
-        PercZion.text = Mathf.RoundToInt(final2).ToString();
+        PercArcadia.text = Mathf.RoundToInt(arcadiaBalance).ToString();
+        PercZion.text = Mathf.RoundToInt(zionBalance).ToString();
       
         // Checking if the country is balance or not. Also Levers to win the game.
-        if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) == 100)
+        if (Mathf.RoundToInt(arcadiaBalance) == Mathf.RoundToInt(zionBalance) && Mathf.RoundToInt(arcadiaBalance) == 100)
         {
             FinishingTexts("You make an absolute balance in the world.");
         }
-        else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) > 100)
+        else if (Mathf.RoundToInt(arcadiaBalance) == Mathf.RoundToInt(zionBalance) && Mathf.RoundToInt(arcadiaBalance) > 100)
         {
             FinishingTexts("You bring balance to the world. Although it is not an absolute balance.");
         }
-        else if (Mathf.RoundToInt(final1) == Mathf.RoundToInt(final2) && Mathf.RoundToInt(final1) < 100)
+        else if (Mathf.RoundToInt(arcadiaBalance) == Mathf.RoundToInt(zionBalance) && Mathf.RoundToInt(arcadiaBalance) < 100)
         {
             FinishingTexts("You bring balance to the world. Although it is not an absolute balance.");
         }
